@@ -9,6 +9,11 @@ namespace RepertoireElectoralUnique
         public string referenceExterne { get; set; }
     }
 
+    public class ElecteurIdView
+    {
+        public int id { get; set; }
+    }
+
     public class ResultatUnitaireRadiationView
     {
         public ReferenceExterneView demandeRadiation { get; set; }

@@ -1,5 +1,20 @@
 namespace RepertoireElectoralUnique
 {
+    public class AdresseView
+    {
+        public string numeroVoie { get; set; }
+        public string libelleVoie { get; set; }
+        public string codePostal { get; set; }
+        public CodeLibelleView commune { get; set; }
+        public CodeLibelleView pays { get; set; }
+    }
+
+    public class BureauVoteView
+    {
+        public string code { get; set; }
+        public string libelle { get; set; }
+    }
+
     public class RattachementView
     {
        public AdresseView adresseRattachement { get; set; }

@@ -2,6 +2,12 @@ using System.Collections.Generic;
 
 namespace RepertoireElectoralUnique
 {
+    public class CodeLibelleView
+    {
+        public string code { get; set; }
+        public string libelle { get; set; }
+    }
+
     /// <summary>
     /// Here canton, circonscriptionConsulaire and circonscriptionLegislative are single values,
     /// while UgleSansActiveView carries lists for the same names.
